@@ -79,9 +79,9 @@ namespace UnityEngine
         public void Move(N.Vector3 motion)
         {
             transform.position += motion;
-            foreach (Collider col in GameObject.all.Select(o => o.GetComponent<Collider>()).ToArray())
+            foreach (Collider col in GameObject.all.Select(o => o.GetComponent<Collider>()).Where(c => c != null).ToArray())
             {
-                N.Vector3 gap = col == null ? N.Vector3.One : N.Vector3.Abs(col.transform.position - transform.position) - (col.size + size) / 2;
+                N.Vector3 gap = N.Vector3.Abs(col.transform.position - transform.position) - (col.size + size) / 2;
                 if (col == this || gap.X > 0 || gap.Y > 0 || gap.Z > 0)
                 {
                     continue;
